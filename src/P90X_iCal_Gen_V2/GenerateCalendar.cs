@@ -161,7 +161,7 @@ namespace P90X_iCal_Tool
                             else
                             {
                                 icalE.EndDate = DateTime.MinValue;
-                                throw new FormatException("Invalid DTSTART value " + currentLine.Remove(0, 17).Trim());
+                                throw new FormatException("Invalid DTEND value " + currentLine.Remove(0, 17).Trim());
                             }
                         }
                         else if (currentLine.StartsWith("DTSTAMP:") == true)
