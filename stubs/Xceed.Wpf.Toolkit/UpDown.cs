@@ -20,30 +20,30 @@ namespace Xceed.Wpf.Toolkit
     /// </summary>
     public abstract class UpDownBase<T> : TextBox where T : struct
     {
-        private T? value;
+        private T? current;
 
         public T? Value
         {
-            get { return value; }
+            get { return current; }
             set
             {
                 T? coerced = Coerce(value);
                 Text = coerced.HasValue ? ToText(coerced.Value) : "";
-                this.value = coerced;
+                current = coerced;
             }
         }
 
         protected override void OnTextChanged(TextChangedEventArgs e)
         {
             base.OnTextChanged(e);
-            value = Coerce(Parse(Text));
+            current = Coerce(Parse(Text));
         }
 
         protected override void OnLostFocus(RoutedEventArgs e)
         {
             base.OnLostFocus(e);
             // Show the value as it was read
-            Value = value;
+            Value = current;
         }
 
         protected abstract T? Parse(string text);
