@@ -60,8 +60,8 @@ namespace P90X_iCal_Tool.Tests
         }
 
         [Theory]
-        [InlineData(true, "20261214", "20261215", "TRANSPARENT")]
-        [InlineData(false, "20261214T063000", "20261214T074500", "OPAQUE")]
+        [InlineData(true, "DTSTART;VALUE=DATE:20261214", "DTEND;VALUE=DATE:20261215", "TRANSPARENT")]
+        [InlineData(false, "DTSTART:20261214T063000", "DTEND:20261214T074500", "OPAQUE")]
         public void EventsAreAllDayOrLastAnHourAndAQuarter(bool allDay, string start, string end, string transparency)
         {
             var iCal = GenerateCalendar.CreateNew("P90X3 Classic", "", new List<string> { "Total Synergistics" },
@@ -69,8 +69,9 @@ namespace P90X_iCal_Tool.Tests
 
             string[] vevent = Events(iCal.GenerateiCalContents()).Single();
 
-            Assert.Equal(start, Field(vevent, "DTSTART"));
-            Assert.Equal(end, Field(vevent, "DTEND"));
+            // A time of day is a DATE-TIME, which is the default value type
+            Assert.Contains(start, vevent);
+            Assert.Contains(end, vevent);
             Assert.Equal(transparency, Field(vevent, "TRANSP"));
         }
 
@@ -125,6 +126,17 @@ namespace P90X_iCal_Tool.Tests
                 iCal.EventList.Select(e => e.StartDate));
             Assert.Equal(iCal.EventList.Select(e => e.StartDate.AddHours(1.25)), iCal.EventList.Select(e => e.EndDate));
             Assert.Equal(new[] { 0, 1, 1 }, iCal.EventList.Select(e => e.Sequence));
+        }
+
+        [Fact]
+        public void ImportReadsATimedEventWrittenAsADate()
+        {
+            string path = Write("BEGIN:VCALENDAR\r\nBEGIN:VEVENT\r\nDTSTART;VALUE=DATE:20261214T063000\r\n" +
+                "DTEND;VALUE=DATE:20261214T074500\r\nEND:VEVENT\r\nEND:VCALENDAR");
+
+            var iCalEvent = GenerateCalendar.ImportFromFile(path).EventList.Single();
+
+            Assert.Equal((Start.AddHours(6.5), Start.AddHours(7.75), false), (iCalEvent.StartDate, iCalEvent.EndDate, iCalEvent.AllDayEvent));
         }
 
         [Fact]

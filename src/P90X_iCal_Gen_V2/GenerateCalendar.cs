@@ -126,16 +126,16 @@ namespace P90X_iCal_Tool
                         currentLine = FileReader.ReadLine();
 
                         /**** REQUIRED PROPERTIES ****/
-                        if (currentLine.StartsWith("DTSTART;VALUE=DATE:") == true)
+                        if (currentLine.StartsWith("DTSTART;VALUE=DATE:") == true || currentLine.StartsWith("DTSTART:") == true)
                         {
                             // try parsing the date
                             DateTime tempDate;
-                            if (parseDate(currentLine.Remove(0, 19).Trim(), out tempDate))
+                            if (parseDate(currentLine.Remove(0, currentLine.IndexOf(':') + 1).Trim(), out tempDate))
                             {
                                 icalE.StartDate = tempDate;
 
                                 // Check if it is an all day event
-                                if (isAllDayEvent(currentLine.Remove(0, 19).Trim()))
+                                if (isAllDayEvent(currentLine.Remove(0, currentLine.IndexOf(':') + 1).Trim()))
                                 {
                                     icalE.AllDayEvent = true;
                                 }
@@ -147,21 +147,21 @@ namespace P90X_iCal_Tool
                             else
                             {
                                 icalE.EndDate = DateTime.MinValue;
-                                throw new FormatException("Invalid DTSTART value " + currentLine.Remove(0, 19).Trim());
+                                throw new FormatException("Invalid DTSTART value " + currentLine.Remove(0, currentLine.IndexOf(':') + 1).Trim());
                             }
                         }
-                        else if (currentLine.StartsWith("DTEND;VALUE=DATE:") == true)
+                        else if (currentLine.StartsWith("DTEND;VALUE=DATE:") == true || currentLine.StartsWith("DTEND:") == true)
                         {
                             // try parsing the date
                             DateTime tempDate;
-                            if (parseDate(currentLine.Remove(0, 17).Trim(), out tempDate))
+                            if (parseDate(currentLine.Remove(0, currentLine.IndexOf(':') + 1).Trim(), out tempDate))
                             {
                                 icalE.EndDate = tempDate;
                             }
                             else
                             {
                                 icalE.EndDate = DateTime.MinValue;
-                                throw new FormatException("Invalid DTEND value " + currentLine.Remove(0, 17).Trim());
+                                throw new FormatException("Invalid DTEND value " + currentLine.Remove(0, currentLine.IndexOf(':') + 1).Trim());
                             }
                         }
                         else if (currentLine.StartsWith("DTSTAMP:") == true)

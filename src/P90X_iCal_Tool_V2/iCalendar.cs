@@ -151,8 +151,8 @@ namespace P90X_iCal_Tool
             public override string ToString()
             {
                 string eventObject = "BEGIN:VEVENT\r\n" +
-                    "DTSTART;VALUE=DATE:" + ((AllDayEvent == true) ? StartDate.ToString("yyyyMMdd") : this.StartDate.ToString("yyyyMMddTHHmmss")) + "\r\n" +
-                    "DTEND;VALUE=DATE:" + ((AllDayEvent == true) ? EndDate.ToString("yyyyMMdd") : this.EndDate.ToString("yyyyMMddTHHmmss")) + "\r\n" +
+                    "DTSTART" + ((AllDayEvent == true) ? ";VALUE=DATE:" + StartDate.ToString("yyyyMMdd") : ":" + this.StartDate.ToString("yyyyMMddTHHmmss")) + "\r\n" +
+                    "DTEND" + ((AllDayEvent == true) ? ";VALUE=DATE:" + EndDate.ToString("yyyyMMdd") : ":" + this.EndDate.ToString("yyyyMMddTHHmmss")) + "\r\n" +
                     "DTSTAMP:" + this.StampDate + "\r\n" +
                     "UID:" + this.Uid.ToString().ToUpper() + "\r\n" +
                     "CREATED:" + this.CreatedDate.ToString("yyyyMMdd\\THHmmssZ") + "\r\n" +
