@@ -138,8 +138,9 @@ namespace P90X_iCal_Tool
             if (setTime)
             {
                 //Modify the new start date.  The date part will always be 12am, so just add hours and minutes
-                newStartDate = newStartDate.AddHours(this.startDateTimeUpDown.Value.Value.Hour);
-                newStartDate = newStartDate.AddMinutes(this.startDateTimeUpDown.Value.Value.Minute);
+                DateTime startTime = this.startDateTimeUpDown.Value ?? DateTime.Now;
+                newStartDate = newStartDate.AddHours(startTime.Hour);
+                newStartDate = newStartDate.AddMinutes(startTime.Minute);
             }
             
 
@@ -197,18 +198,18 @@ namespace P90X_iCal_Tool
 
             if (saveFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
             {
-                using(StreamWriter outputStreamWriter = new StreamWriter(saveFileDialog.FileName, false))
+                try
                 {
-                    try
+                    using(StreamWriter outputStreamWriter = new StreamWriter(saveFileDialog.FileName, false))
                     {
                         outputStreamWriter.Write(iCal.GenerateiCalContents());
                         outputStreamWriter.Close();
                         this.InfoTextBlock.Text = string.Format("Saved {0} events to new calendar", iCal.EventList.Count);
                     }
-                    catch (Exception)
-                    {
-                        this.InfoTextBlock.Text = "Save failed!";
-                    }
+                }
+                catch (Exception)
+                {
+                    this.InfoTextBlock.Text = "Save failed!";
                 }
                 
             }
@@ -258,18 +259,18 @@ namespace P90X_iCal_Tool
 
             if (saveFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
             {
-                using(StreamWriter outputStreamWriter = new StreamWriter(saveFileDialog.FileName, false))
+                try
                 {
-                    try
+                    using(StreamWriter outputStreamWriter = new StreamWriter(saveFileDialog.FileName, false))
                     {
                         outputStreamWriter.Write(outputiCal.GenerateiCalContents());
                         outputStreamWriter.Close();
                         this.InfoTextBlock.Text = string.Format("Saved {0} events to new calendar", outputiCal.EventList.Count);
                     }
-                    catch (Exception)
-                    {
-                        this.InfoTextBlock.Text = "Save failed!";
-                    }
+                }
+                catch (Exception)
+                {
+                    this.InfoTextBlock.Text = "Save failed!";
                 }                
             }
 
@@ -1178,9 +1179,9 @@ namespace P90X_iCal_Tool
             if (openFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
             {
                 eventList = new List<string>();
-                using (StreamReader fileReader = new StreamReader(openFileDialog.FileName))
+                try
                 {
-                    try
+                    using (StreamReader fileReader = new StreamReader(openFileDialog.FileName))
                     {
                         string text;
                         while (!fileReader.EndOfStream)
@@ -1192,11 +1193,10 @@ namespace P90X_iCal_Tool
                             }
                         }
                     }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show("Failed while reading from text file: " + ex.Message, "Fail.", MessageBoxButton.OK, MessageBoxImage.Error);
-                    }
-                    
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Failed while reading from text file: " + ex.Message, "Fail.", MessageBoxButton.OK, MessageBoxImage.Error);
                 }
             }
 
