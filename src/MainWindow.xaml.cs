@@ -134,7 +134,7 @@ namespace P90X_iCal_Tool
             bool setTime = this.startTimeCheckBox.IsChecked ?? false;
             bool isThreeWeek = this.weekNoCheckBox.IsChecked ?? false;
 
-            DateTime newStartDate = this.startDatePicker.SelectedDate ?? DateTime.Now;
+            DateTime newStartDate = (this.startDatePicker.SelectedDate ?? DateTime.Now).Date;
             if (setTime)
             {
                 //Modify the new start date.  The date part will always be 12am, so just add hours and minutes
