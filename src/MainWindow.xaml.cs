@@ -132,7 +132,7 @@ namespace P90X_iCal_Tool
             saveFileDialog.DefaultExt = ".ics";
 
             bool setTime = this.startTimeCheckBox.IsChecked ?? false;
-            bool isThreeWeek = this.weekNoCheckBox.IsChecked ?? false;
+            bool includeWeekNumber = this.weekNoCheckBox.IsChecked ?? false;
 
             DateTime newStartDate = (this.startDatePicker.SelectedDate ?? DateTime.Now).Date;
             if (setTime)
@@ -146,35 +146,35 @@ namespace P90X_iCal_Tool
 
             if (this.ScheduleTypeComboBox.SelectedIndex == 0) //P90X Classic
             {
-                iCal = GenerateCalendar.CreateNew("P90X Classic", "", GetP90XClassicEventList(), newStartDate, !setTime, isThreeWeek);
+                iCal = GenerateCalendar.CreateNew("P90X Classic", "", GetP90XClassicEventList(), newStartDate, !setTime, includeWeekNumber);
             }
             else if(this.ScheduleTypeComboBox.SelectedIndex == 1) //P90X Doubles
             {
-                iCal = GenerateCalendar.CreateNew("P90X Doubles", "", GetP90XDoublesEventList(), newStartDate, !setTime, isThreeWeek);
+                iCal = GenerateCalendar.CreateNew("P90X Doubles", "", GetP90XDoublesEventList(), newStartDate, !setTime, includeWeekNumber);
             }
             else if (this.ScheduleTypeComboBox.SelectedIndex == 2) //P90X Lean
             {
-                iCal = GenerateCalendar.CreateNew("P90X Lean", "", GetP90XLeanEventList(), newStartDate, !setTime, isThreeWeek);
+                iCal = GenerateCalendar.CreateNew("P90X Lean", "", GetP90XLeanEventList(), newStartDate, !setTime, includeWeekNumber);
             }
             else if (this.ScheduleTypeComboBox.SelectedIndex == 3) //P90X Classic 6 Week Phases
             {
-                iCal = GenerateCalendar.CreateNew("P90X Classic 6 Week Phases", "", GetP90XClassicExtendedEventList(), newStartDate, !setTime, isThreeWeek);
+                iCal = GenerateCalendar.CreateNew("P90X Classic 6 Week Phases", "", GetP90XClassicExtendedEventList(), newStartDate, !setTime, includeWeekNumber);
             }
             else if (this.ScheduleTypeComboBox.SelectedIndex == 4) //P90X3 Classic
             {
-                iCal = GenerateCalendar.CreateNew("P90X3 Classic", "", GetP90X_3_ClassicEventList(), newStartDate, !setTime, isThreeWeek);
+                iCal = GenerateCalendar.CreateNew("P90X3 Classic", "", GetP90X_3_ClassicEventList(), newStartDate, !setTime, includeWeekNumber);
             }
             else if (this.ScheduleTypeComboBox.SelectedIndex == 5) //P90X3 Lean
             {
-                iCal = GenerateCalendar.CreateNew("P90X3 Lean", "", GetP90X_3_LeanEventList(), newStartDate, !setTime, isThreeWeek);
+                iCal = GenerateCalendar.CreateNew("P90X3 Lean", "", GetP90X_3_LeanEventList(), newStartDate, !setTime, includeWeekNumber);
             }
             else if (this.ScheduleTypeComboBox.SelectedIndex == 7) //P90X3 Mass
             {
-                iCal = GenerateCalendar.CreateNew("P90X3 Mass", "", GetP90X_3_MassEventList(), newStartDate, !setTime, isThreeWeek);
+                iCal = GenerateCalendar.CreateNew("P90X3 Mass", "", GetP90X_3_MassEventList(), newStartDate, !setTime, includeWeekNumber);
             }
             else if (this.ScheduleTypeComboBox.SelectedIndex == 8) //P90X3 Doubles
             {
-                iCal = GenerateCalendar.CreateNew("P90X3 Doubles", "", GetP90X_3_DoublesEventList(), newStartDate, !setTime, isThreeWeek);
+                iCal = GenerateCalendar.CreateNew("P90X3 Doubles", "", GetP90X_3_DoublesEventList(), newStartDate, !setTime, includeWeekNumber);
             }
             else if (this.ScheduleTypeComboBox.SelectedIndex == 10) //From File
             {
@@ -184,7 +184,7 @@ namespace P90X_iCal_Tool
 
                 if (eventList.Count > 0)
                 {
-                    iCal = GenerateCalendar.CreateNew("Custom Calendar", "", eventList, newStartDate, !setTime, isThreeWeek);
+                    iCal = GenerateCalendar.CreateNew("Custom Calendar", "", eventList, newStartDate, !setTime, includeWeekNumber);
                 }
                 else
                 {
@@ -282,8 +282,8 @@ namespace P90X_iCal_Tool
         private void ImportCalendar()
         {
             
-            //Reset iCalPathTextBlock and start/end textblocks
-            this.iCalPathTextBlock.Text = "";
+            //Reset iCalPathTextBox and start/end textblocks
+            this.iCalPathTextBox.Text = "";
             this.SaveModifiedButton.IsEnabled = false;
             this.saveMenuItem.IsEnabled = this.SaveModifiedButton.IsEnabled;
             this.InfoTextBlock.Text = "Importing iCal...";
@@ -299,12 +299,12 @@ namespace P90X_iCal_Tool
             
             if (openiCalFile(out openediCalFilePath))
             {
-                this.iCalPathTextBlock.Text = openediCalFilePath;
+                this.iCalPathTextBox.Text = openediCalFilePath;
                 //Open the calendar file using the Calendar...
 
                 try
                 {
-                    importediCal = GenerateCalendar.ImportFromFile(this.iCalPathTextBlock.Text);
+                    importediCal = GenerateCalendar.ImportFromFile(this.iCalPathTextBox.Text);
                 }
                 catch (Exception ex)
                 {
