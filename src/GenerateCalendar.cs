@@ -61,10 +61,8 @@ namespace P90X_iCal_Tool
             // Shift it all the days that are past dateToInsert out by daysToDelay
             foreach (iCalendar.iCalEvent icalE in iCal.EventList)
             {
-                DateTime tempDate = icalE.StartDate;
-
                 // Shift out the day times the daysToDelay
-                if (tempDate.Date >= dateToInsertDelay.Date)
+                if (icalE.StartDate.Date >= dateToInsertDelay.Date)
                 {
                     icalE.StartDate = icalE.StartDate.AddDays(daysToDelay);
                     icalE.EndDate = icalE.EndDate.AddDays(daysToDelay);
